@@ -1,0 +1,1 @@
+<%@ Application ClassName="HDTicketApplication" Inherits="ASP.global_asax" Language="C#" %>

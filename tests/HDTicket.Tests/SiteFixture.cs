@@ -1,0 +1,52 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Threading;
+using Xunit;
+
+namespace HDTicket.Tests
+{
+    // Starts the site with the README's start command on a port of its own, from the sample data, and stops it after.
+    public class SiteFixture : IDisposable
+    {
+        public const int Port = 18080;
+        public readonly string Root;
+        private readonly Process site;
+
+        public SiteFixture()
+        {
+            Root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(Root, "start"))) Root = Path.GetDirectoryName(Root);
+            File.Delete(Path.Combine(Root, "src/App_Data/HDTicket.db"));
+            var start = new ProcessStartInfo("bash", "start") { WorkingDirectory = Root, UseShellExecute = false };
+            start.EnvironmentVariables["PORT"] = Port.ToString();
+            site = Process.Start(start);
+            for (var tries = 0; ; tries++)
+            {
+                try
+                {
+                    using (var client = Client()) { client.GetAsync("/").Wait(); return; }
+                }
+                catch (Exception) when (tries < 120) { Thread.Sleep(1000); }
+            }
+        }
+
+        // A browser of its own: its own cookies, so its own session.
+        public HttpClient Client()
+        {
+            var handler = new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true };
+            return new HttpClient(handler) { BaseAddress = new Uri("http://127.0.0.1:" + Port), Timeout = TimeSpan.FromMinutes(2) };
+        }
+
+        public void Dispose()
+        {
+            Process.Start("kill", "-TERM " + site.Id).WaitForExit();
+            site.WaitForExit(30000);
+        }
+    }
+
+    [CollectionDefinition("Site")]
+    public class SiteCollection : ICollectionFixture<SiteFixture> { }
+}

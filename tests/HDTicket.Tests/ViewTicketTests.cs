@@ -1,0 +1,35 @@
+using System.Linq;
+using System.Threading.Tasks;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace HDTicket.Tests
+{
+    [Collection("Site")]
+    public class ViewTicketTests
+    {
+        private readonly SiteFixture site;
+        public ViewTicketTests(SiteFixture site) { this.site = site; }
+
+        [Fact]
+        public async Task TicketPageOpensInItsLayoutWithEveryFileItLoads()
+        {
+            using (var client = site.Client())
+            {
+                var response = await client.GetAsync("/TicketSuperUser/ViewTicket?ticketid=MQ==");
+                var page = await response.Content.ReadAsStringAsync();
+                Assert.Equal(200, (int)response.StatusCode);
+                Assert.Contains("<title>ViewTicket - HDTicket</title>", page);
+                Assert.Contains("<aside class=\"left_section\">", page);
+                Assert.Contains("id=\"ddlassignee\"", page);
+                Assert.Contains("<footer class=\"comment_footer\">", page);
+                Assert.Contains("window.atob(\"MQ==\")", page);
+                var files = Regex.Matches(page, "(?:src|href)=\"(/[^\"]+\\.\\w+)\"").Cast<Match>().Select(m => m.Groups[1].Value).Distinct().ToList();
+                Assert.Contains("/Scripts/ckeditor/ckeditor.js", files);
+                Assert.Contains("/assets/js/tagsinput.js", files);
+                foreach (var file in files)
+                    Assert.True((await client.GetAsync(file)).IsSuccessStatusCode, file);
+            }
+        }
+    }
+}
