@@ -1,6 +1,7 @@
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
+using HDTicket.Models;
 using RazorGenerator.Mvc;
 
 namespace ASP
@@ -15,6 +16,7 @@ namespace ASP
                 url: "{controller}/{action}/{id}",
                 defaults: new { controller = "Home", action = "Login", id = UrlParameter.Optional });
             ViewEngines.Engines.Insert(0, new PrecompiledMvcEngine(typeof(global_asax).Assembly));
+            DbHelper.CreateDatabase();
         }
     }
 }
