@@ -6,6 +6,7 @@ namespace HDTicket.Controllers
     {
         public ActionResult ViewTicket(string ticketid)
         {
+            if (Session["UserID"] == null) return RedirectToAction("Login", "Home");
             ViewBag.ticketid = ticketid;
             return View();
         }

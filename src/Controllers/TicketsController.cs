@@ -6,6 +6,35 @@ namespace HDTicket.Controllers
 {
     public class TicketsController : Controller
     {
+        // The tickets, newest first, each linking to its page.
+        public ActionResult Dashboard()
+        {
+            if (Session["UserID"] == null) return RedirectToAction("Login", "Home");
+            return View(DbHelper.GetDataSet(@"
+                SELECT t.ticket_id, t.subject, t.generated_by_name, t.generated_by, s.status_name
+                FROM tickets t LEFT JOIN statuses s ON s.status_id = t.status_id ORDER BY t.ticket_id DESC").Tables[0]);
+        }
+
+        // The signed-in user's own settings: the name that the menu and the thread show.
+        public ActionResult UserSettings()
+        {
+            if (Session["UserID"] == null) return RedirectToAction("Login", "Home");
+            return View();
+        }
+
+        [HttpPost]
+        public ActionResult UserSettings(string user_name)
+        {
+            if (Session["UserID"] == null) return RedirectToAction("Login", "Home");
+            if (!string.IsNullOrWhiteSpace(user_name))
+            {
+                DbHelper.GetDataSet("UPDATE users SET user_name = @user_name WHERE user_id = @user_id", new { user_name, user_id = Session["UserID"] });
+                Session["UserName"] = user_name;
+                ViewBag.Message = "Your settings are saved.";
+            }
+            return View();
+        }
+
         // The page's master lists: res[0] users by group, res[1] priorities, res[2] brands, res[3] statuses.
         public ActionResult ticketdata()
         {

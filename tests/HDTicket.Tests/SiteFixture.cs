@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -38,6 +39,19 @@ namespace HDTicket.Tests
         {
             var handler = new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = true };
             return new HttpClient(handler) { BaseAddress = new Uri("http://127.0.0.1:" + Port), Timeout = TimeSpan.FromMinutes(2) };
+        }
+
+        // Posts a form and answers the page it ends on.
+        public static string Post(HttpClient client, string url, params string[] fields)
+        {
+            var form = new List<KeyValuePair<string, string>>();
+            for (var i = 0; i < fields.Length; i += 2) form.Add(new KeyValuePair<string, string>(fields[i], fields[i + 1]));
+            return client.PostAsync(url, new FormUrlEncodedContent(form)).Result.Content.ReadAsStringAsync().Result;
+        }
+
+        public static string SignIn(HttpClient client, string user_id, string password)
+        {
+            return Post(client, "/Home/Login", "user_id", user_id, "password", password);
         }
 
         public void Dispose()

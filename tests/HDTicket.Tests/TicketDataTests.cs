@@ -18,7 +18,7 @@ namespace HDTicket.Tests
             {
                 var res = JArray.Parse(await client.GetStringAsync("/Tickets/ticketdata"));
                 Assert.Equal(4, res.Count);
-                Assert.Contains(res[0], u => (string)u["group"] == "Billing" && (string)u["user_id"] == "meera" && (string)u["user_name"] == "Meera Iyer");
+                Assert.Contains(res[0], u => (string)u["group"] == "Support" && (string)u["user_id"] == "asha" && (string)u["user_name"] == "Asha Rao");
                 Assert.Equal(2, res[0].Select(u => (string)u["group"]).Distinct().Count());
                 Assert.Equal("High", (string)res[1].Single(p => (int)p["priority_id"] == 3)["priority_name"]);
                 Assert.Equal("Acme Travel", (string)res[2].Single(b => (int)b["brand_id"] == 2)["brand_name"]);
@@ -39,7 +39,8 @@ namespace HDTicket.Tests
                 Assert.Equal(0, (int)ticket["isSupportEmail"]);
                 Assert.Equal(3, (int)ticket["priority_id"]);
                 var thread = data[1];
-                Assert.Equal(new[] { "Karan Mehta", "Meera Iyer" }, thread.Select(c => (string)c["user_name"]));
+                Assert.Equal(new[] { "karan@example.com", "meera" }, thread.Select(c => (string)c["user_id"]));
+                Assert.Equal("Karan Mehta", (string)thread[0]["user_name"]);
                 Assert.StartsWith("I cancelled order 1042", (string)thread[0]["comment"]);
                 Assert.Empty(data[2]);
                 Assert.Equal("meera", (string)data[3][0]["tickettoreply"]);

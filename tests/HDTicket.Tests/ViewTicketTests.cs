@@ -16,6 +16,7 @@ namespace HDTicket.Tests
         {
             using (var client = site.Client())
             {
+                SiteFixture.SignIn(client, "asha", "asha123");
                 var response = await client.GetAsync("/TicketSuperUser/ViewTicket?ticketid=MQ==");
                 var page = await response.Content.ReadAsStringAsync();
                 Assert.Equal(200, (int)response.StatusCode);
