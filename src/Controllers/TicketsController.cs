@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Web.Mvc;
 using HDTicket.Models;
 using Newtonsoft.Json;
@@ -33,6 +36,23 @@ namespace HDTicket.Controllers
                 ViewBag.Message = "Your settings are saved.";
             }
             return View();
+        }
+
+        // Saves each posted file at ~/Uploads/TicketFiles/<fileuniqueid>$@$<file name>, where the thread links to it.
+        [HttpPost]
+        public ActionResult Upload()
+        {
+            var folder = Server.MapPath("~/Uploads/TicketFiles/");
+            Directory.CreateDirectory(folder);
+            var files = new List<object>();
+            for (var i = 0; i < Request.Files.Count; i++)
+            {
+                var filename = Path.GetFileName(Request.Files[i].FileName);
+                var fileuniqueid = Guid.NewGuid().ToString();
+                Request.Files[i].SaveAs(folder + fileuniqueid + "$@$" + filename);
+                files.Add(new { filename, fileuniqueid });
+            }
+            return Json(files);
         }
 
         // The page's master lists: res[0] users by group, res[1] priorities, res[2] brands, res[3] statuses.
