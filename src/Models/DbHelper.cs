@@ -1,7 +1,9 @@
+using System;
 using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.IO;
+using System.Reflection;
 using System.Web.Hosting;
 
 namespace HDTicket.Models
@@ -19,11 +21,11 @@ namespace HDTicket.Models
             {
                 connection.ConnectionString = setting.ConnectionString;
                 command.CommandText = sql;
-                foreach (var property in parameters?.GetType().GetProperties() ?? new System.Reflection.PropertyInfo[0])
+                foreach (var property in parameters?.GetType().GetProperties() ?? new PropertyInfo[0])
                 {
                     var parameter = command.CreateParameter();
                     parameter.ParameterName = "@" + property.Name;
-                    parameter.Value = property.GetValue(parameters) ?? System.DBNull.Value;
+                    parameter.Value = property.GetValue(parameters) ?? DBNull.Value;
                     command.Parameters.Add(parameter);
                 }
                 var adapter = factory.CreateDataAdapter();
@@ -37,7 +39,7 @@ namespace HDTicket.Models
         // Makes the database from App_Data/HDTicket.sql when it holds no tables yet.
         public static void CreateDatabase()
         {
-            if (System.Convert.ToInt32(GetDataSet("SELECT count(*) FROM sqlite_master").Tables[0].Rows[0][0]) == 0)
+            if (Convert.ToInt32(GetDataSet("SELECT count(*) FROM sqlite_master").Tables[0].Rows[0][0]) == 0)
                 GetDataSet(File.ReadAllText(HostingEnvironment.MapPath("~/App_Data/HDTicket.sql")));
         }
     }

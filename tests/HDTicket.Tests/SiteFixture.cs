@@ -24,14 +24,17 @@ namespace HDTicket.Tests
             var start = new ProcessStartInfo("bash", "start") { WorkingDirectory = Root, UseShellExecute = false };
             start.EnvironmentVariables["PORT"] = Port.ToString();
             site = Process.Start(start);
-            for (var tries = 0; ; tries++)
+            for (var tries = 0; tries < 120; tries++)
             {
                 try
                 {
-                    using (var client = Client()) { client.GetAsync("/").Wait(); return; }
+                    using (var client = Client())
+                        if (client.GetAsync("/").Result.IsSuccessStatusCode) return;
                 }
-                catch (Exception) when (tries < 120) { Thread.Sleep(1000); }
+                catch (AggregateException) { }
+                Thread.Sleep(1000);
             }
+            throw new Exception("The site did not start: see the start command's output.");
         }
 
         // A browser of its own: its own cookies, so its own session.
