@@ -45,14 +45,15 @@ namespace HDTicket.Tests
         }
 
         [Fact]
-        public async Task UploadAnswersIdsAndTheFileIsDownloadable()
+        public async Task UploadOfNearlyThePagesLimitAnswersIdsAndTheFileIsDownloadable()
         {
             using (var client = site.Client())
             {
                 SiteFixture.SignIn(client, "asha", "asha123");
-                var file = await Upload(client, "notes.txt", "uploaded text");
+                var text = new string('x', 24 * 1024 * 1024);
+                var file = await Upload(client, "notes.txt", text);
                 Assert.Equal("notes.txt", (string)file["filename"]);
-                Assert.Equal("uploaded text", await client.GetStringAsync("/Uploads/TicketFiles/" + file["fileuniqueid"] + "$@$notes.txt"));
+                Assert.Equal(text, await client.GetStringAsync("/Uploads/TicketFiles/" + file["fileuniqueid"] + "$@$notes.txt"));
             }
         }
 

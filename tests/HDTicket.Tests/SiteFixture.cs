@@ -21,6 +21,7 @@ namespace HDTicket.Tests
             Root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(Root, "start"))) Root = Path.GetDirectoryName(Root);
             File.Delete(Path.Combine(Root, "src/App_Data/HDTicket.db"));
+            if (Directory.Exists(Path.Combine(Root, "src/Uploads"))) Directory.Delete(Path.Combine(Root, "src/Uploads"), true);
             var start = new ProcessStartInfo("bash", "start") { WorkingDirectory = Root, UseShellExecute = false };
             start.EnvironmentVariables["PORT"] = Port.ToString();
             site = Process.Start(start);
