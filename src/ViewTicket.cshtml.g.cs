@@ -922,7 +922,7 @@ WriteLiteral("\"));\r\n        bindmaster();\r\n\r\n\r\n\r\n\r\n        $(\'#txt
 "|pptx|xls|xlsx|zip|rar|png|jpg|jpeg|gif|csv|xml|wmz|ai|html|htm)$\");\r\n         " +
 "       //regex = new RegExp(\"(.*?)\\.(pdf|jpg)$\");\r\n                // $(this).a" +
 "ttr(\"flgUpload\", \"0\");\r\n                if ($(this).val() != \"\") {\r\n" +
-"                    if (!(regex.test(selectedFile))) {\r\n" +
+"                    if ($.grep($(this).get(0).files, function (f) { return !regex.test(f.name.toLowerCase()); }).length > 0) {\r\n" +
 "                        $(this).val(\'\');\r\n" +
 "                        alert(\"File type/extension not allowed!.Please make a zip/rar then upload it.\");\r\n" +
 "                        return false;\r\n" +
@@ -1642,7 +1642,7 @@ WriteLiteral("\', { ticketid: parseInt($(\"#hdnticketid\").val()) },\r\n\r\n    
 "ht_internal\": (v.user_id == $(\"#hdncurruser\").val() ? \"highlight_curr\" : \"highlig" +
 "ht\")) + \"\'>\";\r\n                    row += \"<h3 class=\'thread_heading\'>\" + fnEncode(v.user_" +
 "name)+\" (\" +fnEncode(v.user_id)+\")\"+ \"<span class=\'thread_time\'>\" + fnEncode(v.created) + \"</span></h" +
-"3>\";\r\n                    row += \"<p class=\'thread_comment\'>\" + v.comment + \"</" +
+"3>\";\r\n                    row += \"<p class=\'thread_comment\'>\" + DOMPurify.sanitize(v.comment) + \"</" +
 "p>\";\r\n\r\n\r\n                    var rowinitid = v.row_id;\r\n                    va" +
 "r singlefilelist = fileList.filter(function (n, i) {\r\n                        re" +
 "turn n.row_id == rowinitid;\r\n                    });\r\n                    var fil" +

@@ -1,6 +1,8 @@
+using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Text.RegularExpressions;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace HDTicket.Tests
@@ -30,6 +32,21 @@ namespace HDTicket.Tests
                 Assert.Contains("/assets/js/tagsinput.js", files);
                 foreach (var file in files)
                     Assert.True((await client.GetAsync(file)).IsSuccessStatusCode, file);
+            }
+        }
+
+        [Fact]
+        public void InChromiumANotesMarkupShowsButItsScriptDoesNotRunAndAFileOfARefusedTypeStopsTheUpload()
+        {
+            var node = new ProcessStartInfo("node", "tests/HDTicket.Tests/ticketpage.js " + SiteFixture.Port) { WorkingDirectory = site.Root, UseShellExecute = false, RedirectStandardOutput = true };
+            using (var browser = Process.Start(node))
+            {
+                var result = JObject.Parse(browser.StandardOutput.ReadToEnd());
+                Assert.Contains("<b>Bold</b> note", (string)result["note"]);
+                Assert.DoesNotContain("onerror", (string)result["note"]);
+                Assert.False((bool)result["scriptRan"]);
+                Assert.Equal(new[] { "File type/extension not allowed!.Please make a zip/rar then upload it." }, result["alerts"].Select(a => (string)a));
+                Assert.Equal(0, (int)result["uploads"]);
             }
         }
     }
