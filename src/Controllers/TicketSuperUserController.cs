@@ -41,8 +41,8 @@ namespace HDTicket.Controllers
                     SELECT generated_by FROM tickets WHERE ticket_id = @ticket_id;
                     COMMIT;", new
                 {
-                    ticket.ticket_id, user_id = Session["UserID"], ticket.comment, is_internalreply = ticket.replytype == "1" ? 1 : 0,
-                    ticket.attached_files, ticket.laststatus, ticket.priority, ticket.assignee, ticket.ccs
+                    ticket.ticket_id, user_id = Session["UserID"], comment = ticket.comment ?? "", is_internalreply = ticket.replytype == "1" ? 1 : 0,
+                    ticket.attached_files, ticket.laststatus, ticket.priority, ticket.assignee, ccs = ticket.ccs ?? ""
                 }).Tables[0].Rows[0][0].ToString();
             }
             catch (Exception e)

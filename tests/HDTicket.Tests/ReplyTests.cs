@@ -31,14 +31,14 @@ namespace HDTicket.Tests
         }
 
         // Posts a reply to ticket 1 as the page's savedata() does.
-        private static async Task<JObject> Reply(HttpClient client, string comment, string replytype, object attached_files)
+        private static async Task<JObject> Reply(HttpClient client, string comment, string replytype, object attached_files, string ccs)
         {
             var thread = JArray.Parse(await client.GetStringAsync("/Tickets/ViewTicketDetail?ticketid=1"))[1];
             var reply = new
             {
                 ticket_id = "1", subject = "Cannot sign in to my account", comment, assignee = "ravi", laststatus = "3",
                 attached_files = JsonConvert.SerializeObject(attached_files), arrPrevcomments = thread.ToString(),
-                ccs = "anil@example.com,lead@example.com", replytype, priority = "3"
+                ccs, replytype, priority = "3"
             };
             var body = new StringContent(JsonConvert.SerializeObject(reply), Encoding.UTF8, "application/json");
             return JObject.Parse(await (await client.PostAsync("/TicketSuperUser/UpdateTicket", body)).Content.ReadAsStringAsync());
@@ -65,7 +65,7 @@ namespace HDTicket.Tests
                 SiteFixture.SignIn(client, "asha", "asha123");
                 var file = await Upload(client, "log.txt", "sign-in log");
                 var mailsBefore = Mails();
-                Assert.Equal("Redirect", (string)(await Reply(client, "<p>Please try again now.</p>", "0", new[] { file }))["result"]);
+                Assert.Equal("Redirect", (string)(await Reply(client, "<p>Please try again now.</p>", "0", new[] { file }, "anil@example.com,lead@example.com"))["result"]);
 
                 var data = JArray.Parse(await client.GetStringAsync("/Tickets/ViewTicketDetail?ticketid=1"));
                 var reply = data[1].Last;
@@ -90,15 +90,17 @@ namespace HDTicket.Tests
         }
 
         [Fact]
-        public async Task InternalNoteIsMarkedInternalAndMailsNobody()
+        public async Task InternalNoteWithNoTextAndNoCCsIsStoredMarkedInternalAndMailsNobody()
         {
             using (var client = site.Client())
             {
                 SiteFixture.SignIn(client, "asha", "asha123");
                 var mailsBefore = Mails();
-                Assert.Equal("Redirect", (string)(await Reply(client, "Checked the lock.", "1", new[] { new { filename = "0", fileuniqueid = "" } }))["result"]);
-                var reply = JArray.Parse(await client.GetStringAsync("/Tickets/ViewTicketDetail?ticketid=1"))[1].Last;
-                Assert.Equal("Checked the lock.", (string)reply["comment"]);
+                Assert.Equal("Redirect", (string)(await Reply(client, "", "1", new[] { new { filename = "0", fileuniqueid = "" } }, ""))["result"]);
+                var data = JArray.Parse(await client.GetStringAsync("/Tickets/ViewTicketDetail?ticketid=1"));
+                var reply = data[1].Last;
+                Assert.Equal("", (string)reply["comment"]);
+                Assert.Equal("", (string)data[0][0]["ccs"]);
                 Assert.Equal(1, (int)reply["is_internalreply"]);
                 Assert.Equal(mailsBefore, Mails());
             }
@@ -110,7 +112,7 @@ namespace HDTicket.Tests
             using (var client = site.Client())
             {
                 var threadBefore = JArray.Parse(await client.GetStringAsync("/Tickets/ViewTicketDetail?ticketid=1"))[1].Count();
-                Assert.NotNull((string)(await Reply(client, "Nobody wrote this.", "0", new[] { new { filename = "0", fileuniqueid = "" } }))["ErrorMessage"]);
+                Assert.NotNull((string)(await Reply(client, "Nobody wrote this.", "0", new[] { new { filename = "0", fileuniqueid = "" } }, ""))["ErrorMessage"]);
                 Assert.Equal(threadBefore, JArray.Parse(await client.GetStringAsync("/Tickets/ViewTicketDetail?ticketid=1"))[1].Count());
             }
         }
