@@ -917,8 +917,7 @@ WriteLiteral("\"));\r\n        bindmaster();\r\n\r\n\r\n\r\n\r\n        $(\'#txt
 "  var fileList = [];\r\n        var addfileList = [];\r\n        var objINIT = [];\r" +
 "\n\r\n            function fnInv(ctrl) {\r\n                $(ctrl).siblings(\'input[" +
 "type=file]\').click();\r\n            }\r\n\r\n\r\n            $(\'input[type=file]\').bi" +
-"nd(\"change\", function () {\r\n\r\n                var selectedFile = $(this).val().to" +
-"LowerCase(),\r\n                    regex = new RegExp(\"(.*?)\\.(pdf|txt|doc|docx|ppt" +
+"nd(\"change\", function () {\r\n\r\n                var regex = new RegExp(\"(.*?)\\.(pdf|txt|doc|docx|ppt" +
 "|pptx|xls|xlsx|zip|rar|png|jpg|jpeg|gif|csv|xml|wmz|ai|html|htm)$\");\r\n         " +
 "       //regex = new RegExp(\"(.*?)\\.(pdf|jpg)$\");\r\n                // $(this).a" +
 "ttr(\"flgUpload\", \"0\");\r\n                if ($(this).val() != \"\") {\r\n" +
